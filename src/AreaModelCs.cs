@@ -1,0 +1,8 @@
+using RALNOZA.Utils; using System; using System.Collections.Generic; using System.Linq;
+namespace RALNOZA.Base.Client;
+[System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.22.0 (Newtonsoft.Json v11.0.0.0)")]
+public class AreaModelCs : AreaModelCsDistrict
+{
+    [Newtonsoft.Json.JsonProperty("districts", Required = Newtonsoft.Json.Required.Default)]
+    public ICollection<AreaModelCsDistrict> Districts { get; set; }
+}
