@@ -396,9 +396,9 @@ namespace RALNOZA.Base.Client
                 });
                 citys.Add(new AreaModelCsDistrict()
                 {
-                    Adcode = "110000",
+                    Adcode = "120000",
                     Name = "天津市",
-                    Center = "116.407387,39.904179",
+                    Center = "117.190182,39.125596",
                     Level = "province"
                 });
                 citys.Add(new AreaModelCsDistrict()
@@ -686,7 +686,7 @@ namespace RALNOZA.Base.Client
                     Console.WriteLine("4.返回结果,Result:" + item.IdCardNoId);
                     // Card is overwritten, with null when nothing matched. Objects with an empty
                     // IdCardNoId are not touched.
-                    item.Card = idcs.FirstOrDefault(p => p.IdCard.IdCardNo == item.IdCardNoId)?.IdCard;
+                    item.Card = idcs.FirstOrDefault(p => p.Id.ToString().Equals(item.IdCardNoId, StringComparison.OrdinalIgnoreCase))?.IdCard;
                 }
             }
         }
