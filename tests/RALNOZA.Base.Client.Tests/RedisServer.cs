@@ -23,7 +23,7 @@ namespace RALNOZA.Base.Client.Tests
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             Address = "127.0.0.1:" + port;
-            process = Process.Start(new ProcessStartInfo("redis-server", $"--port {port} --bind 127.0.0.1 --save \"\" --appendonly no") { RedirectStandardOutput = true });
+            process = Process.Start("redis-server", $"--port {port} --bind 127.0.0.1 --save \"\" --appendonly no --logfile /dev/null");
             using var redis = new RedisClient(Address);
             for (var i = 0; ; i++)
             {
