@@ -2,7 +2,8 @@
 // app on 127.0.0.1 that serves the internal endpoints (/platform/api/internal/Legion/...) that
 // AlPlateformClient and ApiClient call, each answer computed from the JSON data file given at its
 // start (see ../sample-data.json); change logs and ID cards sent to it are kept in memory.
-// Usage: dotnet run --project stubs/platform -- http://127.0.0.1:5080 stubs/sample-data.json
+// Usage: dotnet run --project stubs/platform -- http://127.0.0.1:5080 "$PWD/stubs/sample-data.json"
+// (dotnet run starts it in stubs/platform, so give the data file an absolute path)
 using System;
 using System.Collections.Generic;
 using System.IO;
