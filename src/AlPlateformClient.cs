@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading.Tasks;
 using MongoDB.Driver;
 using Microsoft.AspNetCore.Http;
+using System.Net;
 using System.Net.Http;
 using Microsoft.Extensions.Options;
 using RALNOZA.Utils;
@@ -721,8 +722,8 @@ namespace RALNOZA.Base.Client
             foreach (var item in array)
             {
                 // Dictionary keys are matched against the upper-cased user id. Objects without a
-                // matching key keep their Tags.
-                if (items.TryGetValue(item.TheUserId?.ToUpper(), out var vs))
+                // user id or a matching key keep their Tags.
+                if (item.TheUserId != null && items.TryGetValue(item.TheUserId.ToUpper(), out var vs))
                     item.Tags = vs;
             }
         }
@@ -738,9 +739,9 @@ namespace RALNOZA.Base.Client
             });
             foreach (var item in array)
             {
-                // Keys are matched on the card number exactly as given. Objects without a match
-                // keep their Tags.
-                if (items.TryGetValue(item.IdCardNo, out var vs))
+                // Keys are matched on the card number exactly as given. Objects without a card
+                // number or a match keep their Tags.
+                if (item.IdCardNo != null && items.TryGetValue(item.IdCardNo, out var vs))
                     item.Tags = vs;
             }
         }
@@ -752,7 +753,7 @@ namespace RALNOZA.Base.Client
             // PrepareRequest runs before every call because the same HttpClient is reused for all
             // requests.
             ALPrepare.PrepareRequest(_httpClient, _httpContextAccessor);
-            var url = $"/platform/api/internal/Legion/idCardName?name={name}&idCardNo={idCardNo}";
+            var url = $"/platform/api/internal/Legion/idCardName?name={WebUtility.UrlEncode(name)}&idCardNo={WebUtility.UrlEncode(idCardNo)}";
             string str = await _httpClient.GetStringAsync(url);
             return str.ToObject<RealNameInfo>();
         }
@@ -760,7 +761,7 @@ namespace RALNOZA.Base.Client
         public async Task<RealNameInfo> BankCardAsync(string name, string idCardNo, string bankCard)
         {
             ALPrepare.PrepareRequest(_httpClient, _httpContextAccessor);
-            var url = $"/platform/api/internal/Legion/bankCard?name={name}&idCardNo={idCardNo}&bankCard={bankCard}";
+            var url = $"/platform/api/internal/Legion/bankCard?name={WebUtility.UrlEncode(name)}&idCardNo={WebUtility.UrlEncode(idCardNo)}&bankCard={WebUtility.UrlEncode(bankCard)}";
             string str = await _httpClient.GetStringAsync(url);
             return str.ToObject<RealNameInfo>();
         }

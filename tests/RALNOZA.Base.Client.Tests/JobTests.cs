@@ -178,14 +178,15 @@ namespace RALNOZA.Base.Client.Tests
         [Fact]
         public async Task FillsTags()
         {
-            var accounts = new[] { new Account { UserId = User1 }, new Account { UserId = User2 }, new Account { UserId = User3 } };
+            var accounts = new[] { new Account { UserId = User1 }, new Account { UserId = User2 }, new Account { UserId = User3 }, new Account() };
             await client.SetUserTagsAsync(accounts, new[] { TagType.RiskLevelHigh, TagType.WhiteList });
             Assert.Equal(new[] { TagType.RiskLevelHigh }, accounts[0].Tags.Select(t => t.Type));
             Assert.Equal(new[] { TagType.WhiteList }, accounts[1].Tags.Select(t => t.Type));
             Assert.Null(accounts[2].Tags);
-            var people = new[] { new Person { IdCardNo = Card1 }, new Person { IdCardNo = Card2 } };
+            Assert.Null(accounts[3].Tags);
+            var people = new[] { new Person { IdCardNo = Card1 }, new Person { IdCardNo = Card2 }, new Person() };
             await client.SetUserTagsByIdCardNo(people, null);
-            Assert.Equal(new[] { 1, 2 }, people.Select(p => p.Tags.Length));
+            Assert.Equal(new int?[] { 1, 2, null }, people.Select(p => p.Tags?.Length));
         }
 
         [Fact]
@@ -195,6 +196,9 @@ namespace RALNOZA.Base.Client.Tests
             Assert.False((await client.IdCardNameAsycn("李四", Card1)).Result);
             Assert.True((await client.BankCardAsync("李四", Card2, "6217000000000003")).Result);
             Assert.False((await client.BankCardAsync("李四", Card2, "6222000000000001")).Result);
+            // A name with a URL-reserved character reaches the platform whole.
+            Assert.False((await client.IdCardNameAsycn("张三&李四", Card1)).Result);
+            Assert.False((await client.BankCardAsync("李四&张三", Card2, "6217000000000003")).Result);
         }
     }
 }
