@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -35,7 +36,7 @@ namespace RALNOZA.Base.Client
         }
 
         public Task<ICollection<DataChangeLogsEntity>> DataLogsAllAsync(string dataId)
-            => SendAsync<ICollection<DataChangeLogsEntity>>(HttpMethod.Get, "dataLogs?dataId=" + Uri.EscapeDataString(dataId ?? ""), null);
+            => SendAsync<ICollection<DataChangeLogsEntity>>(HttpMethod.Get, "dataLogs?dataId=" + WebUtility.UrlEncode(dataId), null);
 
         public Task<ICollection<DataChangeLogsEntity>> GetListByDataIdsAsync(IEnumerable<string> dataIds)
             => SendAsync<ICollection<DataChangeLogsEntity>>(HttpMethod.Post, "getListByDataIds", dataIds);
@@ -62,7 +63,7 @@ namespace RALNOZA.Base.Client
             => SendAsync<ICollection<Guid>>(HttpMethod.Post, "getUserId", body);
 
         public Task<ICollection<AreaModelCs>> GetAllAsync(string keywords, string subdistrict)
-            => SendAsync<ICollection<AreaModelCs>>(HttpMethod.Get, $"area?keywords={Uri.EscapeDataString(keywords ?? "")}&subdistrict={Uri.EscapeDataString(subdistrict ?? "")}", null);
+            => SendAsync<ICollection<AreaModelCs>>(HttpMethod.Get, $"area?keywords={WebUtility.UrlEncode(keywords)}&subdistrict={WebUtility.UrlEncode(subdistrict)}", null);
 
         public Task<ICollection<EmployeeEvent>> EventListAsync(EventParams body)
             => SendAsync<ICollection<EmployeeEvent>>(HttpMethod.Post, "eventList", body);
