@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading.Tasks;
 using MongoDB.Driver;
@@ -10,7 +9,6 @@ using System.Net;
 using System.Net.Http;
 using Microsoft.Extensions.Options;
 using RALNOZA.Utils;
-using Newtonsoft.Json;
 using FreeRedis;
 using RALNOZA.Api.Core;
 using RALNOZA.Mongo;
@@ -323,26 +321,22 @@ namespace RALNOZA.Base.Client
         {
             // Text that fails IsIDCard returns Guid.Empty without calling the platform.
             if (!idCardNo.IsIDCard()) return Guid.Empty;
-            var result = await PostAsync<Guid>("/platform/api/internal/Legion/getIdCardId/" + idCardNo, null);
-            return result;
+            return await PostAsync<Guid>("/platform/api/internal/Legion/getIdCardId/" + idCardNo, null);
         }
 
         public async Task<UsersDto[]> GetUserInfo(string[] roles)
         {
-            UsersDto[] result = await PostAsync<UsersDto[]>("/platform/api/internal/Legion/getRoleUser", roles);
-            return result;
+            return await PostAsync<UsersDto[]>("/platform/api/internal/Legion/getRoleUser", roles);
         }
 
         public async Task<UsersDto[]> GetGroupUserInfo(Guid[] ids)
         {
-            UsersDto[] result = await PostAsync<UsersDto[]>("/platform/api/internal/Legion/getGroupUser", ids);
-            return result;
+            return await PostAsync<UsersDto[]>("/platform/api/internal/Legion/getGroupUser", ids);
         }
 
         public async Task<Dictionary<Guid, string>> GetGroupInfo(Guid[] ids)
         {
-            var result = await PostAsync<Dictionary<Guid, string>>("/platform/api/internal/Legion/groupList", ids);
-            return result;
+            return await PostAsync<Dictionary<Guid, string>>("/platform/api/internal/Legion/groupList", ids);
         }
 
         /// <summary>
@@ -357,8 +351,7 @@ namespace RALNOZA.Base.Client
 
         public async Task<IdCard[]> GetLikeIdCard(NameToIdCardNos param)
         {
-            var result = await PostAsync<IdCard[]>("/platform/api/internal/Legion/getLikeIdCardNo", param);
-            return result;
+            return await PostAsync<IdCard[]>("/platform/api/internal/Legion/getLikeIdCardNo", param);
         }
 
         public async Task SetCityInfo<T>(IEnumerable<T> array) where T : ICity
@@ -520,8 +513,7 @@ namespace RALNOZA.Base.Client
             await apiClient.DataLogsAsync(dataLogs);
             // The returned DTO is mapped from the entity built here, not from anything the
             // platform sends back.
-            var item = dataLogs.Map<DataChangeLogsDto>();
-            return item;
+            return dataLogs.Map<DataChangeLogsDto>();
         }
 
         /// <summary>
@@ -542,8 +534,7 @@ namespace RALNOZA.Base.Client
                     } }
             };
             await apiClient.DataLogsAsync(dataLogs);
-            var item = dataLogs.Map<DataChangeLogsDto>();
-            return item;
+            return dataLogs.Map<DataChangeLogsDto>();
         }
 
         /// <summary>
@@ -563,8 +554,7 @@ namespace RALNOZA.Base.Client
                 return Array.Empty<string>();
             if ((userPermission?.Properties).IsNullOrEmpty())
                 return allFileds;
-            var removeFileds = allFileds.Except(userPermission.Properties).ToArray()!;
-            return removeFileds;
+            return allFileds.Except(userPermission.Properties).ToArray();
         }
 
         /// <summary>
@@ -653,8 +643,7 @@ namespace RALNOZA.Base.Client
             // An empty card number returns null without a request.
             if (idCardNo.IsEmpty()) return null;
             var param = new { idCard = idCardNo, arr = inArray, no = noArray };
-            var result = await PostAsync<EventType?>("/platform/api/internal/Legion/getIdCardNoStatus", param);
-            return result;
+            return await PostAsync<EventType?>("/platform/api/internal/Legion/getIdCardNoStatus", param);
         }
 
         /// <summary>
@@ -772,8 +761,7 @@ namespace RALNOZA.Base.Client
 
         public Task<Guid[]> GetProviderIds()
         {
-            var url = $"/platform/api/internal/Legion/getProviderIds";
-            return GetAsync<Guid[]>(url);
+            return GetAsync<Guid[]>("/platform/api/internal/Legion/getProviderIds");
         }
 
         #region request
