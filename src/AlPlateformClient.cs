@@ -115,10 +115,10 @@ namespace RALNOZA.Base.Client
             {
                 return;
             }
-            var dataids = array.Select(a => a.IdCardNo).Distinct().ToArray();
+            var idCardNos = array.Select(a => a.IdCardNo).Distinct().ToArray();
             // Card numbers are sent in batches of at most 5000 per Redis pipeline, so 12000
             // numbers take three round trips: 5000, 5000 and 2000.
-            var items = dataids.Split(5000);
+            var items = idCardNos.Split(5000);
             Dictionary<string, IdCard> pairs = new Dictionary<string, IdCard>();
             foreach (var item in items)
             {
@@ -294,10 +294,10 @@ namespace RALNOZA.Base.Client
             }
             // The body is a bare JSON array of user ids. Objects without a UserId are left out of
             // the request.
-            var surs = await PostAsync<UserStatusDto[]>("/platform/api/internal/Legion/getUserStatus", array.Where(a => a.UserId.HasValue).Distinct().Select(a => a.UserId.Value).ToArray());
+            var statuses = await PostAsync<UserStatusDto[]>("/platform/api/internal/Legion/getUserStatus", array.Where(a => a.UserId.HasValue).Distinct().Select(a => a.UserId.Value).ToArray());
             foreach (var item in array)
             {
-                var user = surs.FirstOrDefault(u => u.UserId == item.UserId);
+                var user = statuses.FirstOrDefault(u => u.UserId == item.UserId);
                 // Only PasswordStatus is copied. Objects with no returned status keep their
                 // previous value.
                 if (user != null) item.PasswordStatus = user.PasswordStatus;
@@ -366,57 +366,57 @@ namespace RALNOZA.Base.Client
             var items = await apiClient.GetAllAsync("100000", "2");
             foreach (var item in array)
             {
-                var citys = items.SelectMany(s => s.Districts).ToList();
-                citys.Add(new AreaModelCsDistrict()
+                var cities = items.SelectMany(s => s.Districts).ToList();
+                cities.Add(new AreaModelCsDistrict()
                 {
                     Adcode = "110000",
                     Name = "北京市",
                     Center = "116.407387,39.904179",
                     Level = "province"
                 });
-                citys.Add(new AreaModelCsDistrict()
+                cities.Add(new AreaModelCsDistrict()
                 {
                     Adcode = "310000",
                     Name = "上海市",
                     Center = "121.473667,31.230525",
                     Level = "province"
                 });
-                citys.Add(new AreaModelCsDistrict()
+                cities.Add(new AreaModelCsDistrict()
                 {
                     Adcode = "500000",
                     Name = "重庆市",
                     Center = "106.550483,29.563707",
                     Level = "province"
                 });
-                citys.Add(new AreaModelCsDistrict()
+                cities.Add(new AreaModelCsDistrict()
                 {
                     Adcode = "120000",
                     Name = "天津市",
                     Center = "117.190182,39.125596",
                     Level = "province"
                 });
-                citys.Add(new AreaModelCsDistrict()
+                cities.Add(new AreaModelCsDistrict()
                 {
                     Adcode = "810000",
                     Name = "香港特别行政区",
                     Center = "114.173355,22.320048",
                     Level = "province"
                 });
-                citys.Add(new AreaModelCsDistrict()
+                cities.Add(new AreaModelCsDistrict()
                 {
                     Adcode = "820000",
                     Name = "澳门特别行政区",
                     Center = "113.54909,22.198951",
                     Level = "province"
                 });
-                var items1 = citys.FirstOrDefault(x => x.Name == item.CityName);
-                if (items1 is not null)
+                var city = cities.FirstOrDefault(x => x.Name == item.CityName);
+                if (city is not null)
                 {
                     // Adcode is parsed as an integer, so "110000" gives 110000. Center is
                     // "longitude,latitude": "116.407387,39.904179" gives Longitude 116.407387 and
                     // Latitude 39.904179. Objects with no matching name keep their old values.
-                    item.CityId = Convert.ToInt32(items1.Adcode);
-                    var center = items1.Center.Split(',');
+                    item.CityId = Convert.ToInt32(city.Adcode);
+                    var center = city.Center.Split(',');
                     item.Longitude = Convert.ToDouble(center[0]);
                     item.Latitude = Convert.ToDouble(center[1]);
                 }
@@ -657,7 +657,7 @@ namespace RALNOZA.Base.Client
             // Ids are sent in batches of at most 500, so 1200 ids take three requests. Batches
             // that come back empty are skipped.
             var items = ids.Split(500);
-            List<IdCardNoDto> idcs = new List<IdCardNoDto>();
+            List<IdCardNoDto> idCards = new List<IdCardNoDto>();
             foreach (var item in items)
             {
                 Console.WriteLine("1.开始请求," + item.ToJson());
@@ -666,7 +666,7 @@ namespace RALNOZA.Base.Client
                 if (!response.IsNullOrEmpty())
                 {
                     Console.WriteLine("3.返回结果,Result:" + response[0].IdCard.IdCardNo);
-                    idcs.AddRange(response);
+                    idCards.AddRange(response);
                 }
             }
             foreach (var item in array)
@@ -676,7 +676,7 @@ namespace RALNOZA.Base.Client
                     Console.WriteLine("4.返回结果,Result:" + item.IdCardNoId);
                     // Card is overwritten, with null when nothing matched. Objects with an empty
                     // IdCardNoId are not touched.
-                    item.Card = idcs.FirstOrDefault(p => p.Id.ToString().Equals(item.IdCardNoId, StringComparison.OrdinalIgnoreCase))?.IdCard;
+                    item.Card = idCards.FirstOrDefault(p => p.Id.ToString().Equals(item.IdCardNoId, StringComparison.OrdinalIgnoreCase))?.IdCard;
                 }
             }
         }
@@ -712,8 +712,8 @@ namespace RALNOZA.Base.Client
             {
                 // Dictionary keys are matched against the upper-cased user id. Objects without a
                 // user id or a matching key keep their Tags.
-                if (item.TheUserId != null && items.TryGetValue(item.TheUserId.ToUpper(), out var vs))
-                    item.Tags = vs;
+                if (item.TheUserId != null && items.TryGetValue(item.TheUserId.ToUpper(), out var tags))
+                    item.Tags = tags;
             }
         }
 
@@ -730,8 +730,8 @@ namespace RALNOZA.Base.Client
             {
                 // Keys are matched on the card number exactly as given. Objects without a card
                 // number or a match keep their Tags.
-                if (item.IdCardNo != null && items.TryGetValue(item.IdCardNo, out var vs))
-                    item.Tags = vs;
+                if (item.IdCardNo != null && items.TryGetValue(item.IdCardNo, out var tags))
+                    item.Tags = tags;
             }
         }
 
